@@ -43,6 +43,28 @@ namespace PrimeBookie
         {
             return clr.R == 0 && clr.B == 0 && clr.G == 0;
         }
+        /// <summary>
+        /// Looks up the words given on the command line in the online dictionary at DICTIONARY_URL
+        /// and prints the first definition of each.
+        /// </summary>
+        public static void Main(string[] args)
+        {
+            Page page = new Page { words = new List<string>(args) };
+            string url = Environment.GetEnvironmentVariable("DICTIONARY_URL") ?? "https://api.dictionaryapi.dev/api/v2/entries/en/";
+            HttpClient client = new HttpClient();
+            foreach (string word in FontLineInfo.GetEnglishWords(page.words))
+            {
+                HttpResponseMessage response = client.GetAsync(url + HttpUtility.UrlEncode(word)).Result;
+                if (!response.IsSuccessStatusCode)
+                {
+                    Console.WriteLine(word + ": no definition found");
+                    continue;
+                }
+                List<HTTPResponseBody> entries = JsonSerializer.Deserialize<List<HTTPResponseBody>>(response.Content.ReadAsStringAsync().Result);
+                Definition definition = new Definition { word = word, def = entries[0].meanings[0].definitions[0].definition };
+                Console.WriteLine(definition.word + ": " + definition.def);
+            }
+        }
 
         public class CharacterInfo
         {
