@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using Xunit;
 
 namespace PrimeBookie
@@ -29,6 +32,27 @@ namespace PrimeBookie
         {
             List<string> words = new List<string> { "book" };
             Assert.Same(words, Program.FontLineInfo.GetEnglishWords(words));
+        }
+
+        [Fact]
+        public void MainPrintsEachWordsDefinitionFromTheDictionary()
+        {
+            ProcessStartInfo start = new ProcessStartInfo("python3") { RedirectStandardOutput = true };
+            start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "../../../../stubs/dictionary.py"));
+            start.ArgumentList.Add("0");
+            Process dictionary = Process.Start(start);
+            try
+            {
+                Environment.SetEnvironmentVariable("DICTIONARY_URL", dictionary.StandardOutput.ReadLine());
+                StringWriter output = new StringWriter();
+                Console.SetOut(output);
+                Program.Main(new string[] { "Book", "zzzz" });
+                Assert.Equal("Book: A set of printed pages bound together." + Environment.NewLine + "zzzz: no definition found" + Environment.NewLine, output.ToString());
+            }
+            finally
+            {
+                dictionary.Kill();
+            }
         }
     }
 }
